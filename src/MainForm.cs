@@ -303,6 +303,7 @@ namespace ContactInfoManagement
                             ContacterList originalContacter = originalContacterList.FirstOrDefault(c => c.EMail == contacter.EMail);
                             if (originalContacter != null)
                             {
+                                db.ContacterList.Attach(originalContacter);
                                 originalContacter.Company = contacter.Company;
                                 originalContacter.ContacterName = contacter.ContacterName;
                             }
@@ -321,8 +322,8 @@ namespace ContactInfoManagement
                                 db.AddToContacterList(newContacter);
                             }
                         }
-                        // All new contacts are written in this single SaveChanges call, and then
-                        // the grid reloads from the database.
+                        // All new and updated contacts are written in this single SaveChanges
+                        // call, and then the grid reloads from the database.
                         db.SaveChanges();
                         bindContactInfo();
                         MessageBox.Show("导入成功");
