@@ -431,10 +431,11 @@ namespace ContactInfoManagement
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("内部异常，消息同步失败");
                         // After any failure the timer stops, and no shown code restarts it, so
-                        // syncing halts until the form is opened again.
+                        // syncing halts until the form is opened again. It stops before the box,
+                        // whose message loop would otherwise run more ticks and more syncs.
                         CheckTimer.Stop();
+                        MessageBox.Show("内部异常，消息同步失败");
                         Console.WriteLine(ex);
                     }
                 }

@@ -285,6 +285,8 @@ namespace ContactInfoManagement.Tests
             Start();
             UiDriver.Set(main, "LocalUserInfo", null);
             Timer timer = (Timer)UiDriver.Get(main, "CheckTimer");
+            // Ticks that come while the box is open must not sync again and stack more boxes.
+            timer.Interval = 10;
             timer.Start();
             UiDriver.Call(main, "checkNewMessages");
             Assert.Equal(new[] { "内部异常，消息同步失败" }, driver.Boxes);
