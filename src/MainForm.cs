@@ -116,7 +116,7 @@ namespace ContactInfoManagement
                             // The &= operator still evaluates its right side after a failure, so
                             // every checked row gets a send attempt. If no row is checked,
                             // allSucess stays true and the success message shows.
-                            allSucess &= sendEmailBySelectedRow(dr, dc as DataGridViewCheckBoxCell);
+                            allSucess &= sendEmailBySelectedRow(dr, dcc);
                         }
                     }
                 }
@@ -237,7 +237,7 @@ namespace ContactInfoManagement
                                 // found again by e-mail in this context before it is deleted. Only
                                 // the first match is removed. If none is found, nothing happens
                                 // and no message is shown.
-                                ContacterList toBeDeleted = db.ContacterList.FirstOrDefault(c => c.EMail == ((ContacterList)row.DataBoundItem).EMail);
+                                ContacterList toBeDeleted = db.ContacterList.FirstOrDefault(c => c.EMail == contacter.EMail);
                                 if (toBeDeleted != null)
                                 {
                                     db.DeleteObject(toBeDeleted);
@@ -348,7 +348,7 @@ namespace ContactInfoManagement
             {
                 try
                 {
-                    string fileName = saveFileDialog1.FileName.ToString();
+                    string fileName = saveFileDialog1.FileName;
                     // Exports exactly the list currently bound to the grid, as last loaded by
                     // bindContactInfo.
                     List<ContacterList> contacterList = gv_contactInfoList.DataSource as List<ContacterList>;
