@@ -149,7 +149,7 @@ namespace ContactInfoManagement
                 {
                     Body = System.Configuration.ConfigurationManager.AppSettings["RecommandContent"],
                     FromAddress = LocalUserInfo.EMail,
-                    StmpServer = LocalUserInfo.MailServer,
+                    SmtpServer = LocalUserInfo.MailServer,
                     Subject = System.Configuration.ConfigurationManager.AppSettings["RecommandSubject"],
                     ToAddress = cl.EMail
                 };

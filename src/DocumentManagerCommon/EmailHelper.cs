@@ -8,7 +8,7 @@ namespace DocumentManagerCommon
     {
         public string Body { get; set; }
         public string FromAddress { get; set; }
-        public string StmpServer { get; set; }
+        public string SmtpServer { get; set; }
         public string Subject { get; set; }
         public string ToAddress { get; set; }
     }
@@ -23,7 +23,7 @@ namespace DocumentManagerCommon
             try
             {
                 using (MailMessage message = new MailMessage(mailInfo.FromAddress, mailInfo.ToAddress, mailInfo.Subject, mailInfo.Body))
-                using (SmtpClient client = new SmtpClient(mailInfo.StmpServer))
+                using (SmtpClient client = new SmtpClient(mailInfo.SmtpServer))
                 {
                     client.Credentials = new NetworkCredential(userName, password);
                     client.Send(message);
